@@ -1,0 +1,9 @@
+namespace gardenor.abp.multibranch;
+
+public interface IBranchResolveResultAccessor
+{
+    /// <summary>
+    /// Null until a resolution has been stored.
+    /// </summary>
+    BranchResolveResult? Result { get; set; }
+}

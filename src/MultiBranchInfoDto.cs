@@ -1,0 +1,6 @@
+namespace gardenor.abp.multibranch;
+
+public class MultiBranchInfoDto
+{
+    public bool IsEnabled { get; set; }
+}
