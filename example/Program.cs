@@ -2,7 +2,9 @@
 // command line's input. Usage: <requested branch id or name> [<branch name>...]
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using gardenor.abp.multibranch;
+using gardenor.abp.multibranch.configurationstore;
 using gardenor.lims.multibranch;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
@@ -10,7 +12,19 @@ using Volo.Abp;
 using Volo.Abp.Localization;
 using Volo.Abp.VirtualFileSystem;
 
-using var application = AbpApplicationFactory.Create<MultiBranchAbstractionsModule>();
+if (args.Length == 0)
+{
+    Console.WriteLine("Usage: <requested branch id or name> [<branch name>...]");
+    return 1;
+}
+
+using var application = AbpApplicationFactory.Create<MultiBranchAbstractionsModule>(options =>
+{
+    options.Services.Configure<DefaultBranchStoreOptions>(store =>
+        store.Branches = args.Skip(1).Select(name => new BranchConfiguration(Guid.NewGuid(), name)).ToArray());
+    options.Services.Configure<BranchResolveOptions>(resolve =>
+        resolve.BranchResolvers.Add(new CommandLineBranchResolveContributor(args[0])));
+});
 application.Initialize();
 var services = application.ServiceProvider;
 
@@ -24,3 +38,30 @@ var cacheKeys = services.GetRequiredService<IMultiBranchCacheKeyCalculator>();
 var userId = Guid.NewGuid();
 Console.WriteLine($"User branches cache key, host user: {cacheKeys.GetUserBranchesCacheKey(null, userId)}");
 Console.WriteLine($"User branches cache key, tenant user: {cacheKeys.GetUserBranchesCacheKey(Guid.NewGuid(), userId)}");
+
+var resolveResult = await services.GetRequiredService<IBranchResolver>().ResolveBranchIdOrNameAsync();
+Console.WriteLine($"Resolved: {resolveResult.BranchIdOrName ?? "nothing"} (applied: {string.Join(", ", resolveResult.AppliedResolvers!)})");
+var branch = await services.GetRequiredService<IBranchConfigurationProvider>().GetAsync();
+Console.WriteLine(branch == null ? "Branch: none" : $"Branch: {branch.Id} {branch.Name}, active: {branch.IsActive}");
+return 0;
+
+/// <summary>
+/// Hands in the branch id or name requested on the command line.
+/// </summary>
+class CommandLineBranchResolveContributor : IBranchResolveContributor
+{
+    private readonly string _branchIdOrName;
+
+    public CommandLineBranchResolveContributor(string branchIdOrName)
+    {
+        _branchIdOrName = branchIdOrName;
+    }
+
+    public string Name => "CommandLine";
+
+    public Task ResolveAsync(IBranchResolveContext context)
+    {
+        context.BranchIdOrName = _branchIdOrName;
+        return Task.CompletedTask;
+    }
+}
