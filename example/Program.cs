@@ -42,7 +42,29 @@ Console.WriteLine($"User branches cache key, tenant user: {cacheKeys.GetUserBran
 var resolveResult = await services.GetRequiredService<IBranchResolver>().ResolveBranchIdOrNameAsync();
 Console.WriteLine($"Resolved: {resolveResult.BranchIdOrName ?? "nothing"} (applied: {string.Join(", ", resolveResult.AppliedResolvers!)})");
 var branch = await services.GetRequiredService<IBranchConfigurationProvider>().GetAsync();
-Console.WriteLine(branch == null ? "Branch: none" : $"Branch: {branch.Id} {branch.Name}, active: {branch.IsActive}");
+if (branch == null)
+{
+    Console.WriteLine("Branch: none");
+    return 0;
+}
+
+Console.WriteLine($"Branch: {branch.Id} {branch.Name}, active: {branch.IsActive}");
+var currentBranch = services.GetRequiredService<ICurrentBranch>();
+using (currentBranch.Change(branch.Id, branch.Name))
+{
+    Console.WriteLine($"Current branch inside the switch: {currentBranch.Id} {currentBranch.Name}, available: {currentBranch.IsAvailable}, GetId(): {currentBranch.GetId()}");
+}
+
+Console.WriteLine($"Current branch after the switch: available: {currentBranch.IsAvailable}");
+try
+{
+    currentBranch.GetId();
+}
+catch (AbpException exception)
+{
+    Console.WriteLine($"GetId(): {exception.Message}");
+}
+
 return 0;
 
 /// <summary>
