@@ -39,9 +39,10 @@ var userId = Guid.NewGuid();
 Console.WriteLine($"User branches cache key, host user: {cacheKeys.GetUserBranchesCacheKey(null, userId)}");
 Console.WriteLine($"User branches cache key, tenant user: {cacheKeys.GetUserBranchesCacheKey(Guid.NewGuid(), userId)}");
 
-var resolveResult = await services.GetRequiredService<IBranchResolver>().ResolveBranchIdOrNameAsync();
+using var scope = services.CreateScope();
+var branch = await scope.ServiceProvider.GetRequiredService<IBranchConfigurationProvider>().GetAsync(saveResolveResult: true);
+var resolveResult = scope.ServiceProvider.GetRequiredService<IBranchResolveResultAccessor>().Result!;
 Console.WriteLine($"Resolved: {resolveResult.BranchIdOrName ?? "nothing"} (applied: {string.Join(", ", resolveResult.AppliedResolvers!)})");
-var branch = await services.GetRequiredService<IBranchConfigurationProvider>().GetAsync();
 if (branch == null)
 {
     Console.WriteLine("Branch: none");

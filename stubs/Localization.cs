@@ -29,14 +29,12 @@ public class LocalizationResourceDictionary : Dictionary<string, LocalizationRes
 
 public class LocalizationResource
 {
-    public Type ResourceType { get; }
     public string ResourceName { get; }
     public string DefaultCultureName { get; }
     public List<string> VirtualJsonPaths { get; } = new();
 
     public LocalizationResource(Type resourceType, string defaultCultureName)
     {
-        ResourceType = resourceType;
         ResourceName = resourceType.GetCustomAttribute<LocalizationResourceNameAttribute>()?.Name ?? resourceType.FullName!;
         DefaultCultureName = defaultCultureName;
     }
