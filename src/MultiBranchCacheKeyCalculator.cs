@@ -1,8 +1,7 @@
 using System;
-using gardenor.abp.multibranch;
 using Volo.Abp.DependencyInjection;
 
-namespace DefaultNamespace;
+namespace gardenor.abp.multibranch;
 
 public class MultiBranchCacheKeyCalculator : IMultiBranchCacheKeyCalculator, ITransientDependency
 {
