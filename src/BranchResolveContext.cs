@@ -1,5 +1,4 @@
 using System;
-using Volo.Abp.DependencyInjection;
 
 namespace gardenor.abp.multibranch;
 

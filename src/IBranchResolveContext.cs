@@ -1,4 +1,3 @@
-using System;
 using Volo.Abp.DependencyInjection;
 
 namespace gardenor.abp.multibranch;
