@@ -1,5 +1,5 @@
-// Does the host's part for MultiBranchAbstractionsModule: starts it in ABP and runs its jobs on the
-// command line's input. Usage: <requested branch id or name> [<branch name>...]
+// Does the host's part for MultiBranchAbstractionsModule: starts it in ABP and resolves a branch
+// from the command line. Usage: <requested branch id or name> [<branch name>...]
 using System;
 using System.Linq;
 using System.Threading.Tasks;
